@@ -159,7 +159,7 @@ namespace WindowsFormsApplication1
 
             // declare application variables
             var app = default(Outlook.Application);
-            app = (Outlook.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
+            app = new Outlook.Application();
 
             // get reference to default Outlook calendar folder
             Outlook.Folder calFolder = app.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderCalendar) as Outlook.Folder;
