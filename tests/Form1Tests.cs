@@ -1,17 +1,20 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WindowsFormsApplication1
 {
     public class Form1Tests : IDisposable
     {
         private Form1 form;
+        private Process led;
+        private readonly StringBuilder received = new StringBuilder();
 
         //
         // Writes cfg.txt, then creates and shows Form1 as Program.Main does
@@ -24,9 +27,55 @@ namespace WindowsFormsApplication1
             form.Show();
         }
 
+        //
+        // Starts the LED stand-in on the port COM255 in the working directory and collects what it receives
+        //
+        private void StartLed()
+        {
+            var ready = new ManualResetEventSlim();
+            led = Process.Start(new ProcessStartInfo("python3", "../../../../stubs/led/led.py COM255") { UseShellExecute = false, RedirectStandardOutput = true });
+            led.OutputDataReceived += (sender, e) =>
+            {
+                if (e.Data != null && e.Data.StartsWith("\""))
+                {
+                    lock (received)
+                    {
+                        received.Append(e.Data, 1, e.Data.Length - 2);
+                    }
+                }
+                else
+                {
+                    ready.Set();
+                }
+            };
+            led.BeginOutputReadLine();
+            Assert.True(ready.Wait(10000));
+        }
+
+        //
+        // What the LED stand-in received since the last call
+        //
+        private string Received()
+        {
+            Thread.Sleep(500);
+            lock (received)
+            {
+                string text = received.ToString();
+                received.Clear();
+                return text;
+            }
+        }
+
         private T Find<T>(string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private void AssertConnected(bool connected)
+        {
+            Assert.Equal(connected ? "Connected" : "Disconnected", Find<Label>("LabelConnectionStatus").Text);
+            Assert.Equal(connected, Find<GroupBox>("groupBoxStatus").Enabled);
+            Assert.Equal(connected, Find<GroupBox>("groupBoxDimming").Enabled);
         }
 
         //
@@ -43,33 +92,36 @@ namespace WindowsFormsApplication1
         //
         private void Tick()
         {
-            var timer = (Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            var timer = (System.Windows.Forms.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.True(timer.Enabled);
-            typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+            typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
         }
 
         public void Dispose()
         {
             form?.Dispose();
+            led?.Kill();
             File.Delete("calendar.txt");
         }
 
         [Fact]
-        public void StartReadsCfgAndDisablesTheGroupsWhenThePortCannotOpen()
+        public void StartReadsCfgChecksThePortAndSetsTheDimming()
         {
-            Start("COM254", "DIM1");
+            StartLed();
+            Start("COM255", "DIM1");
 
+            Assert.Equal("A1", Received());
             Assert.True(Find<RadioButton>("rbDim1").Checked);
-            Assert.Equal("Disconnected", Find<Label>("LabelConnectionStatus").Text);
-            Assert.False(Find<GroupBox>("groupBoxStatus").Enabled);
-            Assert.False(Find<GroupBox>("groupBoxDimming").Enabled);
+            AssertConnected(true);
         }
 
         [Fact]
-        public void TickBoldsTheStatusOfTheCurrentEntriesByPriority()
+        public void TickBoldsAndSendsTheStatusOfTheCurrentEntriesByPriority()
         {
-            var byPriority = new[] { ("olOutOfOffice", "rbStatusOoO"), ("olWorkingElsewhere", "rbStatusElsewhere"), ("olBusy", "rbStatusBusy"), ("olTentative", "rbStatusTentative"), ("olFree", "rbStatusFree") };
-            Start("COM254", "DIM2");
+            var byPriority = new[] { ("olOutOfOffice", "rbStatusOoO", "O"), ("olWorkingElsewhere", "rbStatusElsewhere", "E"), ("olBusy", "rbStatusBusy", "B"), ("olTentative", "rbStatusTentative", "T"), ("olFree", "rbStatusFree", "F") };
+            StartLed();
+            Start("COM255", "DIM2");
+            Assert.Equal("A2", Received());
 
             for (int i = 0; i < byPriority.Length; i++)
             {
@@ -80,7 +132,59 @@ namespace WindowsFormsApplication1
                 {
                     Assert.Equal(s == byPriority[i], Find<RadioButton>(s.Item2).Font.Bold);
                 }
+                // the entry marked free sends "U", then the status of highest priority is sent
+                Assert.Equal("U" + byPriority[i].Item3, Received());
             }
+        }
+
+        [Fact]
+        public void ManualStatusIsSentAndKeptUntilAutomaticIsChosen()
+        {
+            StartLed();
+            Start("COM255", "DIM2");
+            Received();
+
+            Find<RadioButton>("rbStatusBusy").PerformClick();
+            Assert.Equal("B", Received());
+            Calendar((-30, 30, "olOutOfOffice"));
+            Tick();
+            Assert.Equal("", Received());
+            Find<RadioButton>("rbStatusAuto").PerformClick();
+            Assert.Equal("A", Received());
+        }
+
+        [Fact]
+        public void DimmingIsSentAndWrittenToCfg()
+        {
+            StartLed();
+            Start("COM255", "DIM2");
+            Received();
+
+            Find<RadioButton>("rbDim3").PerformClick();
+
+            Assert.Equal("3", Received());
+            Assert.Equal(new[] { "// Define COM port", "COM255", "// Define Dimming value", "DIM3" }, File.ReadAllLines("cfg.txt"));
+        }
+
+        [Fact]
+        public void ChoosingAPortWritesCfgSendsASpaceAndShowsTheConnection()
+        {
+            StartLed();
+            Start("-Select", "DIM2");
+            var ports = Find<ComboBox>("comboBoxPorts");
+
+            ports.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ports, new object[] { EventArgs.Empty });
+            Assert.Contains("-Select", ports.Items.Cast<string>());
+            Assert.Contains("COM255", ports.Items.Cast<string>());
+
+            ports.SelectedItem = "COM255";
+            Assert.Equal(" ", Received());
+            Assert.Equal("COM255", File.ReadAllLines("cfg.txt")[1]);
+            AssertConnected(true);
+
+            ports.SelectedItem = "-Select";
+            Assert.Equal("-Select", File.ReadAllLines("cfg.txt")[1]);
+            AssertConnected(false);
         }
 
         [Fact]
@@ -95,7 +199,7 @@ namespace WindowsFormsApplication1
                     info.Close();
                 }
             };
-            Start("COM254", "DIM2");
+            Start("-Select", "DIM2");
 
             Application.Idle += close;
             Find<Button>("btnInfo").PerformClick();
