@@ -48,6 +48,7 @@ namespace WindowsFormsApplication1
             this.rbStatusFree = new System.Windows.Forms.RadioButton();
             this.rbStatusAuto = new System.Windows.Forms.RadioButton();
             this.btnInfo = new System.Windows.Forms.Button();
+            this.btnSend = new System.Windows.Forms.Button();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.comboBoxPorts = new System.Windows.Forms.ComboBox();
             this.LabelConnectionStatus = new System.Windows.Forms.Label();
@@ -232,6 +233,16 @@ namespace WindowsFormsApplication1
             this.btnInfo.UseVisualStyleBackColor = true;
             this.btnInfo.Click += new System.EventHandler(this.btnInfo_Click);
             // 
+            // btnSend
+            // 
+            this.btnSend.Location = new System.Drawing.Point(228, 128);
+            this.btnSend.Name = "btnSend";
+            this.btnSend.Size = new System.Drawing.Size(83, 23);
+            this.btnSend.TabIndex = 32;
+            this.btnSend.Text = "Send";
+            this.btnSend.UseVisualStyleBackColor = true;
+            this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
+            // 
             // timer1
             // 
             this.timer1.Interval = 10000;
@@ -273,6 +284,7 @@ namespace WindowsFormsApplication1
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(323, 195);
+            this.Controls.Add(this.btnSend);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.btnInfo);
             this.Controls.Add(this.groupBoxStatus);
@@ -306,6 +318,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.RadioButton rbStatusFree;
         private System.Windows.Forms.RadioButton rbStatusElsewhere;
         private System.Windows.Forms.Button btnInfo;
+        private System.Windows.Forms.Button btnSend;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.ComboBox comboBoxPorts;
         private System.Windows.Forms.Label LabelConnectionStatus;

@@ -188,6 +188,18 @@ namespace WindowsFormsApplication1
         }
 
         [Fact]
+        public void SendSendsHello()
+        {
+            StartLed();
+            Start("COM255", "DIM2");
+            Received();
+
+            Find<Button>("btnSend").PerformClick();
+
+            Assert.Equal("Hello", Received());
+        }
+
+        [Fact]
         public void InfoOpensFormInfoAsADialog()
         {
             bool modal = false;
