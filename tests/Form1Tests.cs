@@ -107,9 +107,15 @@ namespace WindowsFormsApplication1
         [Fact]
         public void StartReadsCfgChecksThePortAndSetsTheDimming()
         {
+            // a port that can't be opened
+            Start("COM254", "DIM1");
+            Assert.True(Find<RadioButton>("rbDim1").Checked);
+            AssertConnected(false);
+            form.Dispose();
+
+            // the LED stand-in's port: "A", then the dimming arrive
             StartLed();
             Start("COM255", "DIM1");
-
             Assert.Equal("A1", Received());
             Assert.True(Find<RadioButton>("rbDim1").Checked);
             AssertConnected(true);
