@@ -191,7 +191,10 @@ namespace WindowsFormsApplication1
                             conf_elsewhere = true;
                             break;
                         default:
-                            ComTryToSend("U");// any other entry: LED character "U"
+                            if (rbStatusAuto.Checked == true)
+                            {
+                                ComTryToSend("U");// any other entry: LED character "U"
+                            }
                             break;
                     }
                 }

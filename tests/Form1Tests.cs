@@ -152,7 +152,7 @@ namespace WindowsFormsApplication1
 
             Find<RadioButton>("rbStatusBusy").PerformClick();
             Assert.Equal("B", Received());
-            Calendar((-30, 30, "olOutOfOffice"));
+            Calendar((-30, 30, "olOutOfOffice"), (-30, 30, "olFree"));
             Tick();
             Assert.Equal("", Received());
             Find<RadioButton>("rbStatusAuto").PerformClick();
