@@ -83,10 +83,9 @@ namespace WindowsFormsApplication1
             // open serial port if it's not already open
             if (serialPort1.IsOpen == false)
             {
-                serialPort1.PortName = comboBoxPorts.Text;
-
                 try
                 {
+                    serialPort1.PortName = comboBoxPorts.Text;
                     serialPort1.Open();
                 }
                 catch (Exception)

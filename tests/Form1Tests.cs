@@ -203,6 +203,11 @@ namespace WindowsFormsApplication1
             Find<Button>("btnSend").PerformClick();
 
             Assert.Equal("Hello", Received());
+
+            // an emptied port name: Disconnected
+            Find<ComboBox>("comboBoxPorts").Text = "";
+            Find<Button>("btnSend").PerformClick();
+            AssertConnected(false);
         }
 
         [Fact]
