@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
             InitializeComponent();
 
             // Open config file
-            string[] lines = System.IO.File.ReadAllLines(@"cfg.txt");
+            string[] lines = System.IO.File.Exists(@"cfg.txt") ? System.IO.File.ReadAllLines(@"cfg.txt") : new string[0];
             foreach (string line in lines)
             {
                 if (line.IndexOf(@"//", 0) == 0)

@@ -107,6 +107,12 @@ namespace WindowsFormsApplication1
         [Fact]
         public void StartReadsCfgChecksThePortAndSetsTheDimming()
         {
+            // no cfg.txt: the window opens with no port chosen
+            File.Delete("cfg.txt");
+            form = new Form1();
+            Assert.Equal("-Select", Find<ComboBox>("comboBoxPorts").Text);
+            form.Dispose();
+
             // a port that can't be opened
             Start("COM254", "DIM1");
             Assert.True(Find<RadioButton>("rbDim1").Checked);
