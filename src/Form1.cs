@@ -157,8 +157,7 @@ namespace WindowsFormsApplication1
             conf_busy = conf_tentative = conf_ooo = conf_elsewhere = false;
 
             // declare application variables
-            var app = default(Outlook.Application);
-            app = new Outlook.Application();
+            var app = new Outlook.Application();
 
             // get reference to default Outlook calendar folder
             Outlook.Folder calFolder = app.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderCalendar) as Outlook.Folder;
